@@ -789,6 +789,9 @@ namespace Obrefen.UAT.BusinessObjects
 						// fromAddress is required on this path; a null or malformed value throws
 						// and ends as REPORT_MAIL_FAILED.
 						email.From		= new MailAddress(fromAddress);
+						// Mono's SmtpClient throws on a message with attachments and no body, so
+						// the body is set, empty.
+						email.Body		= "";
 
 						// add the attachments.
 						Attachment attachment = null;
