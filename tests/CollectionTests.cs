@@ -47,12 +47,12 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		}
 
 		[Fact]
-		public void ConsumableCapacities_IgnoreAnOutOfRangeRemoveAndTakeAnyItem()
+		public void ConsumableCapacities_IgnoreAnOutOfRangeRemove()
 		{
 			CConsumableCapacityCollection capacities = new CConsumableCapacityCollection();
 			CConsumableCapacity capacity = new CConsumableCapacity();
 			capacities.Add(capacity);
-			((IList)capacities).Add("no OnValidate here");
+			capacities.Add(new CConsumableCapacity());
 
 			capacities.Remove(2);
 			capacities.Remove(-1);

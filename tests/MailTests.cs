@@ -12,19 +12,12 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		// it receives in this maildir.
 		private const string MailDir = "/tmp/uat-maildir";
 
-		private static string NewFile(string extension)
-		{
-			string path = TempFiles.NewPath(extension);
-			File.WriteAllText(path, "content of " + Path.GetFileName(path));
-			return path;
-		}
-
 		[Fact]
 		public void ScheduledReport_ReachesTheSmtpServerWithBothFiles()
 		{
 			string subject = "Usage " + Guid.NewGuid().ToString("N");
-			string html = NewFile(".html");
-			string chart = NewFile(".png");
+			string html = TempFiles.NewFile(".html", "attached");
+			string chart = TempFiles.NewFile(".png", "attached");
 
 			Assert.Equal(enErrorCodes.READY, CReportHelper.MailReport(true, subject, enReportType.DATACHART,
 				new string[] { "alice@example.com", "bob@example.com" }, new string[] { "carol@example.com" },
@@ -44,7 +37,7 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		public void ImmediateChartReport_HandsTheMailClientTheChartAlone()
 		{
 			MAPI.SentMessages.Clear();
-			string chart = NewFile(".png");
+			string chart = TempFiles.NewFile(".png", "attached");
 
 			Assert.Equal(enErrorCodes.READY, CReportHelper.MailReport(false, "Chart", enReportType.CHART,
 				null, null, chart, "report.html", null, null));
@@ -79,8 +72,8 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		[Fact]
 		public void MailReport_RefusesMissingNamesAndScheduledReportsWithoutAddresses()
 		{
-			string chart = NewFile(".png");
-			string html = NewFile(".html");
+			string chart = TempFiles.NewFile(".png", "attached");
+			string html = TempFiles.NewFile(".html", "attached");
 
 			Assert.Equal(enErrorCodes.REPORT_PRINT_FAILED, CReportHelper.MailReport(false, "", enReportType.DATA, null, null, chart, html, null, null));
 			Assert.Equal(enErrorCodes.REPORT_PRINT_FAILED, CReportHelper.MailReport(false, "r", enReportType.DATA, null, null, null, html, null, null));

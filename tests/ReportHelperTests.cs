@@ -6,7 +6,7 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 {
 	public class ReportHelperTests
 	{
-		public const string SampleReport =
+		private const string SampleReport =
 			"<report><myImage>chart.png</myImage>" +
 			"<reportFields><USER_NAME/><JAT_SHEETS_PRINTED/></reportFields>" +
 			"<dataFields>" +
@@ -17,17 +17,10 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		private static readonly string StyleSheet =
 			Path.Combine(AppDomain.CurrentDomain.BaseDirectory, CReportHelper.XSL_FILE_NAME);
 
-		private static string NewFile(string extension, string content)
-		{
-			string path = TempFiles.NewPath(extension);
-			File.WriteAllText(path, content);
-			return path;
-		}
-
 		[Fact]
 		public void SaveAsXmlFile_WritesTheReport()
 		{
-			string file = NewFile(".xml", "old content that is overwritten");
+			string file = TempFiles.NewFile(".xml", "old content that is overwritten");
 
 			Assert.Equal(enErrorCodes.READY, CReportHelper.SaveAsXmlFile(file, SampleReport));
 			Assert.Equal(SampleReport, File.ReadAllText(file));
@@ -36,7 +29,7 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		[Fact]
 		public void SaveAsHtmlFile_MergesTheChartNameOnlyWhenTheChartExists()
 		{
-			string chart = NewFile(".png", "png");
+			string chart = TempFiles.NewFile(".png", "png");
 			string withChart = TempFiles.NewPath(".html");
 			string withoutChart = TempFiles.NewPath(".html");
 
@@ -53,7 +46,7 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		[Fact]
 		public void GetHTMLReport_TransformsTheDataFileAndSavesItWhenAsked()
 		{
-			string data = NewFile(".xml", SampleReport);
+			string data = TempFiles.NewFile(".xml", SampleReport);
 			string html = TempFiles.NewPath(".html");
 			string report, unsaved;
 			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
@@ -81,7 +74,7 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 		[Fact]
 		public void SaveAsDocAndXls_GoThroughWordAndExcel()
 		{
-			string source = NewFile(".html", "<html><body>report</body></html>");
+			string source = TempFiles.NewFile(".html", "<html><body>report</body></html>");
 			string doc = TempFiles.NewPath(".doc");
 			string rtf = TempFiles.NewPath(".rtf");
 			string xls = TempFiles.NewPath(".xls");
@@ -129,7 +122,7 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 			string report;
 
 			Assert.Equal(enErrorCodes.REPORT_SAVE_FAILED, CReportHelper.SaveAsDoc(missing, target, enWordSaveFormat.DOC));
-			Assert.Equal(enErrorCodes.REPORT_SAVE_FAILED, CReportHelper.SaveAsDoc(NewFile(".html", "x"), target, null));
+			Assert.Equal(enErrorCodes.REPORT_SAVE_FAILED, CReportHelper.SaveAsDoc(TempFiles.NewFile(".html", "x"), target, null));
 			Assert.Equal(enErrorCodes.REPORT_SAVE_FAILED, CReportHelper.SaveAsXls(missing, target));
 			Assert.Equal(enErrorCodes.REPORT_SAVE_FAILED, CReportHelper.SaveAsHtmlFile(null, missing, SampleReport, target));
 			Assert.Equal(enErrorCodes.REPORT_SAVE_FAILED, CReportHelper.SaveAsHtmlFile(null, StyleSheet, "<report>", target));

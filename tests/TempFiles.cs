@@ -16,5 +16,12 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 			Directory.CreateDirectory(dir);
 			return Path.Combine(dir, Guid.NewGuid().ToString("N") + extension);
 		}
+
+		public static string NewFile(string extension, string content)
+		{
+			string path = NewPath(extension);
+			File.WriteAllText(path, content);
+			return path;
+		}
 	}
 }
