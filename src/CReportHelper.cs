@@ -386,10 +386,15 @@ namespace Obrefen.UAT.BusinessObjects
 					// a bad path surfaces as REPORT_SAVE_FAILED.
 					xslt.Load(xslFileName);
 					XmlTextWriter wrt = new XmlTextWriter(htmlFileName, null);
-					xslt.Transform(nav, null, wrt);
-
-					// close it.
-					wrt.Close();		
+					try
+					{
+						xslt.Transform(nav, null, wrt);
+					}
+					finally
+					{
+						// close it, even when the transform fails.
+						wrt.Close();
+					}
 					return enErrorCodes.READY;
 				}
 				catch
@@ -785,48 +790,54 @@ namespace Obrefen.UAT.BusinessObjects
 						// construct the mail message.
 						MailMessage email;
 						email			= new MailMessage();
-						email.Subject	= message.szSubject;
-						// fromAddress is required on this path; a null or malformed value throws
-						// and ends as REPORT_MAIL_FAILED.
-						email.From		= new MailAddress(fromAddress);
-						// Mono's SmtpClient throws on a message with attachments and no body, so
-						// the body is set, empty.
-						email.Body		= "";
-
-						// add the attachments.
-						Attachment attachment = null;
-						if((htmlFileName != null) && (chartFileName != null))
+						// The message and its attachments are disposed, sent or not, to release the
+						// attached files; Mono's MailMessage.Dispose leaves the attachments open.
+						using(email)
+						using(email.Attachments)
 						{
-							// The attachment list is reused from the MAPI message so both paths
-							// send the same files.
-							foreach(SimpleMAPI.SimpleMAPI.MapiFileDesc item in message.lpFiles)
-							{
-								attachment = new Attachment(item.szPathName);
-								email.Attachments.Add(attachment);
-							}
-						}
+							email.Subject	= message.szSubject;
+							// fromAddress is required on this path; a null or malformed value throws
+							// and ends as REPORT_MAIL_FAILED.
+							email.From		= new MailAddress(fromAddress);
+							// Mono's SmtpClient throws on a message with attachments and no body, so
+							// the body is set, empty.
+							email.Body		= "";
 
-						// add the To Addresses.
-						if(toList != null)
-						{
-							foreach(string toAddress in toList)
+							// add the attachments.
+							Attachment attachment = null;
+							if((htmlFileName != null) && (chartFileName != null))
 							{
-								email.To.Add(new MailAddress(toAddress));
+								// The attachment list is reused from the MAPI message so both paths
+								// send the same files.
+								foreach(SimpleMAPI.SimpleMAPI.MapiFileDesc item in message.lpFiles)
+								{
+									attachment = new Attachment(item.szPathName);
+									email.Attachments.Add(attachment);
+								}
 							}
-						}
 
-						// add the cc Addresses.
-						if(ccList != null)
-						{
-							foreach(string ccAddress in ccList)
+							// add the To Addresses.
+							if(toList != null)
 							{
-								email.CC.Add(new MailAddress(ccAddress));
+								foreach(string toAddress in toList)
+								{
+									email.To.Add(new MailAddress(toAddress));
+								}
 							}
-						}
 
-						// now send the mail.
-						SmtpClient smtpClient = new SmtpClient(smtpServerName);
-						smtpClient.Send(email);
+							// add the cc Addresses.
+							if(ccList != null)
+							{
+								foreach(string ccAddress in ccList)
+								{
+									email.CC.Add(new MailAddress(ccAddress));
+								}
+							}
+
+							// now send the mail.
+							SmtpClient smtpClient = new SmtpClient(smtpServerName);
+							smtpClient.Send(email);
+						}
 					}
 					else
 					{
@@ -889,10 +900,17 @@ namespace Obrefen.UAT.BusinessObjects
 					XmlTextReader dataReader = new XmlTextReader(dataReportFileName);
 					// A null resolver keeps the data file from pulling in external resources.
 					dataReader.XmlResolver = null;
-					XPathDocument rDoc = new XPathDocument(dataReader);
-					// The reader is closed once the document is loaded, so the data file is not
-					// held open during the transform.
-					dataReader.Close();
+					XPathDocument rDoc;
+					try
+					{
+						rDoc = new XPathDocument(dataReader);
+					}
+					finally
+					{
+						// The reader is closed once the document is loaded, or fails to load, so
+						// the data file is not held open.
+						dataReader.Close();
+					}
 					xslt.Transform(rDoc, null, wrt);
 					report = wrt.ToString();
 

@@ -31,6 +31,9 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 			Assert.Contains("From: uat@example.com", message);
 			Assert.Contains(Path.GetFileName(html), message);
 			Assert.Contains(Path.GetFileName(chart), message);
+			// The attachments are released once the mail is sent.
+			File.Open(html, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+			File.Open(chart, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 		}
 
 		[Fact]
@@ -82,6 +85,10 @@ namespace Obrefen.UAT.BusinessObjects.Tests
 				null, null, chart, html, "uat@example.com", "localhost"));
 			Assert.Equal(enErrorCodes.REPORT_MAIL_FAILED, CReportHelper.MailReport(true, "r", enReportType.DATA,
 				new string[0], new string[0], chart, html, "uat@example.com", "localhost"));
+			// A failed send releases the attachments too.
+			Assert.Equal(enErrorCodes.REPORT_MAIL_FAILED, CReportHelper.MailReport(true, "r", enReportType.DATA,
+				new string[] { "not an address" }, null, chart, html, "uat@example.com", "localhost"));
+			File.Open(html, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 		}
 	}
 }
