@@ -5,54 +5,61 @@ using System.Xml.Serialization;
 namespace Obrefen.UAT.BusinessObjects
 {
 	/// <summary>
-	/// XML root for device discovery schedules; one option block with an enable flag, weekdays and
-	/// a single run time.
+	/// XML root for a job data download schedule; the printer group name is written as an attribute
+	/// and is the key used by the schedule collection.
 	/// </summary>
-	[XmlRoot("DiscoverySchedule")]
-    public class DiscoverySchedule: UATSchedule
+	[XmlRoot("JobDataDownloadSchedule")]
+    public class JobDataDownloadSchedule: UATSchedule
     {
-		public DiscoverySchedule()
+		public JobDataDownloadSchedule()
 		{
 		}
+		[XmlAttribute("PrinterGroupName")]
+		public string printerGroupName = "";
 		[XmlElement("ScheduleOption")]
-		public CDiscoveryScheduleOption scheduleOption=new CDiscoveryScheduleOption();
-		public static DiscoverySchedule DeSerializeDiscoverySchedule(string discoverySchedule)
+		public CJobDataDownloadScheduleOption scheduleOption=new CJobDataDownloadScheduleOption();
+		/// <summary>
+		/// Throws a deserialization error for malformed XML or null input; the returned object is
+		/// never null on success.
+		/// </summary>
+		public static JobDataDownloadSchedule DeSerializeDownloadSchedule
+		(string downloadSchedule)
 		{
+			JobDataDownloadSchedule aDataDownloadSchedule = null;
 			try
 			{
-                // Serialization and deserialization of this type share a lock on the type object,
-                // so only one call runs at a time per process.
-                lock(typeof(DiscoverySchedule))
+                // Shares the type-level lock with the serialize method, so calls on this type run
+                // one after another.
+                lock(typeof(JobDataDownloadSchedule))
 				{
-					XmlSerializer p_xs = new XmlSerializer(typeof(Obrefen.UAT.BusinessObjects.DiscoverySchedule));
-					TextReader p_rdr = new StringReader(discoverySchedule);
-					DiscoverySchedule aDiscoverySchedule =(DiscoverySchedule) p_xs.Deserialize(p_rdr);
+					XmlSerializer p_xs = new XmlSerializer(typeof(Obrefen.UAT.BusinessObjects.JobDataDownloadSchedule));
+					
+					TextReader p_rdr = new StringReader(downloadSchedule);
+					aDataDownloadSchedule =(JobDataDownloadSchedule) p_xs.Deserialize(p_rdr);
 					p_rdr.Close();
-					return aDiscoverySchedule;
+					return aDataDownloadSchedule;
 				}
                 
 			}
 			catch(Exception dataDownloadScheduleException)
 			{
-				// Any failure, including malformed XML or a null input, surfaces only as a
-				// deserialization error carrying the original message; the inner exception and
-				// stack are not kept.
-				UATException uatDataDownloadScheduleException =new UATException(enErrorCodes.DESERIALIZATION_FAILED,dataDownloadScheduleException.Message);
+				UATException uatDataDownloadScheduleException =new       UATException(enErrorCodes.DESERIALIZATION_FAILED,dataDownloadScheduleException.Message);
 				throw uatDataDownloadScheduleException;
 			}
       
 		}
-		public static string SerializeDiscoverySchedule(DiscoverySchedule discoverySchedule)
+		/// <summary>
+		/// Returns the schedule as an XML string; any failure becomes a serialization error.
+		/// </summary>
+		public static string SerializeDownloadSchedule(JobDataDownloadSchedule downloadSchedule)
 		{
 			try
 			{
-                lock(typeof(DiscoverySchedule))
+                lock(typeof(JobDataDownloadSchedule))
                 {
-                    XmlSerializer p_xs = new XmlSerializer(typeof(Obrefen.UAT.BusinessObjects.DiscoverySchedule));
+                    XmlSerializer p_xs = new XmlSerializer(typeof(Obrefen.UAT.BusinessObjects.JobDataDownloadSchedule));
                     TextWriter p_writer = new StringWriter();
-                    p_xs.Serialize(p_writer, discoverySchedule);
-                    // Closing a StringWriter leaves its text readable, so ToString after Close
-                    // still returns the full XML.
+                    p_xs.Serialize(p_writer, downloadSchedule);
                     p_writer.Close();
                     string p_str = p_writer.ToString();
                     return p_str;
@@ -60,8 +67,6 @@ namespace Obrefen.UAT.BusinessObjects
 			}
 			catch(Exception dataDownloadException)
 			{
-				// Wraps every serialization failure in the same error code; the original exception
-				// type is not kept.
 				UATException uatdownloadScheduleException=new UATException(enErrorCodes.SERIALIZATION_FAILED,dataDownloadException.Message);
 				throw uatdownloadScheduleException;
 			}
@@ -69,17 +74,30 @@ namespace Obrefen.UAT.BusinessObjects
       
 	}
 
-	public class CDiscoveryScheduleOption
+	/// <summary>
+	/// Download options: enable flag, repeat interval in hours, weekdays and up to three fixed
+	/// download times.
+	/// </summary>
+	public class CJobDataDownloadScheduleOption
 	{
-		public CDiscoveryScheduleOption()
+		public CJobDataDownloadScheduleOption()
 		{
+			// Fills all three slots so that a freshly built option never serializes null download
+			// times.
+			for(int i=0;i<3;i++)
+			{
+				times[i]=new CScheduledTime();
+			}
 		}
 		[XmlElement("Enable")]
 		public bool enable;
+		[XmlElement("RepeatHours")]
+		public byte repeatHours;
 		[XmlElement("Weekly")]
 		public CWeeklySchedule weekly=new CWeeklySchedule();
-		[XmlElement("Time")]
-		public CScheduledTime time=new CScheduledTime();
+		[XmlArrayItem("DownloadTime",typeof(CScheduledTime))]
+		[XmlArray("DownloadTimes")]
+		public CScheduledTime[] times=new CScheduledTime[3];
       
 	}
 }
