@@ -256,7 +256,7 @@ namespace Obrefen.UAT.BusinessObjects
 					// depends on Excel alone. With both installed the array is DOC, RTF, XLS and
 					// size is 3.
 					if((wordInstalled == true) &&
-						(excelInstalled != false))
+						(excelInstalled == true))
 					{
 						msOfficeFileTypes = new int[3];
 						msOfficeFileTypes[0] = (int)enSupportedReportFileTypes.DOC;
@@ -844,7 +844,7 @@ namespace Obrefen.UAT.BusinessObjects
 						// We are sending an immediate report.
 						// Get the MAPI lib to launch the mail-client and auto-copy all the 
 						// stuff into the message's body.
-						SimpleMAPI.SimpleMAPI.MAPISendMail(0, 0, message, (SimpleMAPI.SimpleMAPI.flSendMailOption)(SimpleMAPI.SimpleMAPI.flSendMailOption.EditMessage |SimpleMAPI.SimpleMAPI.flSendMailOption.NoLogonUI |SimpleMAPI.SimpleMAPI.flSendMailOption.ForceResolveDialog), 0);
+						SimpleMAPI.SimpleMAPI.MAPISendMail(0, 0, message, SimpleMAPI.SimpleMAPI.flSendMailOption.EditMessage |SimpleMAPI.SimpleMAPI.flSendMailOption.NoLogonUI |SimpleMAPI.SimpleMAPI.flSendMailOption.ForceResolveDialog, 0);
 					}
 
 					Directory.SetCurrentDirectory(currentDir);

@@ -28,7 +28,7 @@ namespace Obrefen.UAT.BusinessObjects
             }
             set 
             {
-                List[index] = (object) value;
+                List[index] = value;
             }
         } // this[]
 

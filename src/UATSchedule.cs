@@ -44,7 +44,7 @@ namespace Obrefen.UAT.BusinessObjects
 			}
 			set 
 			{
-				List[index] = (object) value;
+				List[index] = value;
 			}
 		}
 
