@@ -236,8 +236,7 @@ namespace Obrefen.UAT.BusinessObjects
 
 				// Every failure, file and XML errors alike, is rethrown as a UATException carrying
 				// SERIALIZATION_FAILED and the original message.
-				UATException e = new UATException(enErrorCodes.SERIALIZATION_FAILED, excp.Message);
-				throw (e);
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED, excp.Message);
 			}
 		}
 
@@ -314,8 +313,7 @@ namespace Obrefen.UAT.BusinessObjects
 
 				// Every failure is rethrown as a UATException carrying DESERIALIZATION_FAILED and
 				// the original message.
-				UATException e = new UATException(enErrorCodes.DESERIALIZATION_FAILED, excp.Message);
-				throw (e);
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED, excp.Message);
 			}
 		}
 	}  //end of class CNonSuppliesCostCollection

@@ -129,8 +129,7 @@ namespace Obrefen.UAT.BusinessObjects
 					reportWriter.Close();
 				if(writer!=null)
 					writer.Close();
-				UATException uatReportException = new UATException(enErrorCodes.SERIALIZATION_FAILED,reportException.Message);
-				throw uatReportException;
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,reportException.Message);
 			}
 		}
 
@@ -180,8 +179,7 @@ namespace Obrefen.UAT.BusinessObjects
 					strTmpReader.Close();
 				// Any read or parse failure becomes a deserialization error with the original
 				// message.
-				UATException uatDeserializationException = new UATException(enErrorCodes.DESERIALIZATION_FAILED,deserializationException.Message);
-				throw uatDeserializationException;
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,deserializationException.Message);
 			}
 		}
 	}

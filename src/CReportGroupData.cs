@@ -124,8 +124,7 @@ namespace Obrefen.UAT.BusinessObjects
 					reportWriter.Close();
 				if(writer!=null)
 					writer.Close();
-				UATException uatReportException = new UATException(enErrorCodes.SERIALIZATION_FAILED,reportException.Message);
-				throw uatReportException;
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,reportException.Message);
 			}
 		}
 
@@ -172,8 +171,7 @@ namespace Obrefen.UAT.BusinessObjects
 					tmpReader.Close();
 				if(strTmpReader!=null)
 					strTmpReader.Close();
-				UATException uatDeserializationException = new UATException(enErrorCodes.DESERIALIZATION_FAILED,deserializationException.Message);
-				throw uatDeserializationException;
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,deserializationException.Message);
 			}
 		}
 	}

@@ -804,15 +804,13 @@ namespace Obrefen.UAT.BusinessObjects
 							email.Body		= "";
 
 							// add the attachments.
-							Attachment attachment = null;
 							if((htmlFileName != null) && (chartFileName != null))
 							{
 								// The attachment list is reused from the MAPI message so both paths
 								// send the same files.
 								foreach(SimpleMAPI.SimpleMAPI.MapiFileDesc item in message.lpFiles)
 								{
-									attachment = new Attachment(item.szPathName);
-									email.Attachments.Add(attachment);
+									email.Attachments.Add(new Attachment(item.szPathName));
 								}
 							}
 

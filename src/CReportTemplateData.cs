@@ -143,8 +143,7 @@ namespace Obrefen.UAT.BusinessObjects
 				
 				// Every failure, including IO and permission errors, is rethrown as
 				// SERIALIZATION_FAILED carrying only the original message.
-				UATException uatEx = new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
-				throw uatEx;
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
 			}
 		}
 
@@ -214,8 +213,7 @@ namespace Obrefen.UAT.BusinessObjects
 				
 				// Malformed XML, a missing file and a root other than report_templates all surface
 				// as DESERIALIZATION_FAILED.
-				UATException uatEx = new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
-				throw uatEx;
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
 			}
 		}
 

@@ -111,8 +111,7 @@ namespace Obrefen.UAT.BusinessObjects
             {
                 if (writer != null) writer.Close();
                 if (sWriter != null) sWriter.Close();
-                UATException exc = new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
-                throw exc;
+                throw new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
             }
         } // Serialize
 
@@ -159,8 +158,7 @@ namespace Obrefen.UAT.BusinessObjects
             {
                 if (reader != null) reader.Close();
                 if (sReader != null) sReader.Close();
-                UATException exc = new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
-                throw exc;
+                throw new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
             }
         } // DeSerialize()
     } // CUILayout

@@ -139,8 +139,7 @@ namespace Obrefen.UAT.BusinessObjects
 				
 				// Every failure, including an I/O error on the path, is wrapped with the
 				// SERIALIZATION_FAILED code and the original message.
-				UATException QMSEx = new UATException(enErrorCodes.SERIALIZATION_FAILED,e.Message);
-				throw QMSEx;
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,e.Message);
 			}
 		}
 		#endregion
@@ -202,8 +201,7 @@ namespace Obrefen.UAT.BusinessObjects
 				
 				// Every failure, including bad XML, is wrapped with the DESERIALIZATION_FAILED
 				// code and the original message.
-				UATException QMSEx = new UATException(enErrorCodes.DESERIALIZATION_FAILED,e.Message);
-				throw QMSEx;
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,e.Message);
 			}
 		}
 		#endregion

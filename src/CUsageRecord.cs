@@ -583,8 +583,7 @@ namespace Obrefen.UAT.BusinessObjects
             {
                 if (writer != null) writer.Close();
                 if (sWriter != null) sWriter.Close();
-                UATException exc = new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
-                throw exc;
+                throw new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
             }
         }
 
@@ -636,8 +635,7 @@ namespace Obrefen.UAT.BusinessObjects
             {
                 if (reader != null) reader.Close();
                 if (sReader != null) sReader.Close();
-                UATException exc = new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
-                throw exc;
+                throw new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
             }
         }
     }

@@ -113,11 +113,10 @@ namespace Obrefen.UAT.BusinessObjects
                 }
                 else
                 {
-                    string result = "";
                     System.Text.StringBuilder sb = new System.Text.StringBuilder();
                     sWriter = new System.IO.StringWriter(sb);
                     ser.Serialize(sWriter, this);
-                    result = sWriter.ToString();
+                    string result = sWriter.ToString();
                     sWriter.Close();
                     sWriter = null;
                     return result;
@@ -127,8 +126,7 @@ namespace Obrefen.UAT.BusinessObjects
             {
                 if (writer != null) writer.Close();
                 if (sWriter != null) sWriter.Close();
-                UATException exc = new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
-                throw exc;
+                throw new UATException(enErrorCodes.SERIALIZATION_FAILED, e.Message);
             }
         } // Serialize
 
@@ -185,8 +183,7 @@ namespace Obrefen.UAT.BusinessObjects
             catch (System.Exception e)
             {
                 if (reader != null) reader.Close();
-                UATException exc = new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
-                throw exc;
+                throw new UATException(enErrorCodes.DESERIALIZATION_FAILED, e.Message);
             }
         }
     }

@@ -37,8 +37,7 @@ namespace Obrefen.UAT.BusinessObjects
 				// Any failure, including malformed XML or a null input, surfaces only as a
 				// deserialization error carrying the original message; the inner exception and
 				// stack are not kept.
-				UATException uatDataDownloadScheduleException =new UATException(enErrorCodes.DESERIALIZATION_FAILED,dataDownloadScheduleException.Message);
-				throw uatDataDownloadScheduleException;
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,dataDownloadScheduleException.Message);
 			}
       
 		}
@@ -54,16 +53,14 @@ namespace Obrefen.UAT.BusinessObjects
                     // Closing a StringWriter leaves its text readable, so ToString after Close
                     // still returns the full XML.
                     p_writer.Close();
-                    string p_str = p_writer.ToString();
-                    return p_str;
+                    return p_writer.ToString();
                 }			
 			}
 			catch(Exception dataDownloadException)
 			{
 				// Wraps every serialization failure in the same error code; the original exception
 				// type is not kept.
-				UATException uatdownloadScheduleException=new UATException(enErrorCodes.SERIALIZATION_FAILED,dataDownloadException.Message);
-				throw uatdownloadScheduleException;
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,dataDownloadException.Message);
 			}
 		}
       

@@ -43,8 +43,7 @@ namespace Obrefen.UAT.BusinessObjects
 			}
 			catch(Exception dataDownloadScheduleException)
 			{
-				UATException uatDataDownloadScheduleException =new       UATException(enErrorCodes.DESERIALIZATION_FAILED,dataDownloadScheduleException.Message);
-				throw uatDataDownloadScheduleException;
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,dataDownloadScheduleException.Message);
 			}
       
 		}
@@ -61,14 +60,12 @@ namespace Obrefen.UAT.BusinessObjects
                     TextWriter p_writer = new StringWriter();
                     p_xs.Serialize(p_writer, downloadSchedule);
                     p_writer.Close();
-                    string p_str = p_writer.ToString();
-                    return p_str;
+                    return p_writer.ToString();
                 }			
 			}
 			catch(Exception dataDownloadException)
 			{
-				UATException uatdownloadScheduleException=new UATException(enErrorCodes.SERIALIZATION_FAILED,dataDownloadException.Message);
-				throw uatdownloadScheduleException;
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,dataDownloadException.Message);
 			}
 		}
       

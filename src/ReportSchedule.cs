@@ -62,8 +62,7 @@ namespace Obrefen.UAT.BusinessObjects
 			{
 				// Malformed or null input becomes a deserialization error holding only the inner
 				// message.
-				UATException uatReportScheduleException =new UATException(enErrorCodes.DESERIALIZATION_FAILED,reportScheduleException.Message);
-				throw uatReportScheduleException;
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,reportScheduleException.Message);
 			}
 		}
 		
@@ -77,14 +76,12 @@ namespace Obrefen.UAT.BusinessObjects
 					TextWriter p_writer=new StringWriter();
 					p_xs.Serialize(p_writer, reportSchedule);
 					p_writer.Close();
-					string p_str=p_writer.ToString();
-					return p_str;
+					return p_writer.ToString();
 				}			
 			}
 			catch(Exception reportException)
 			{
-				UATException uatReportException=new UATException(enErrorCodes.SERIALIZATION_FAILED,reportException.Message);
-				throw uatReportException;
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,reportException.Message);
 			}
 		}
 	}
