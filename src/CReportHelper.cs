@@ -559,9 +559,7 @@ namespace Obrefen.UAT.BusinessObjects
 				}
 
 				Word.Application wordApp = null;
-				// Despite the name this is true, which is the save-changes argument passed to
-				// Quit.
-				object quitFalse   = true;
+				object saveChanges = true;
 				object unknown     = Missing.Value;
 				object docUnknown  = Missing.Value;
 
@@ -572,36 +570,36 @@ namespace Obrefen.UAT.BusinessObjects
 					// Word is kept hidden so the conversion runs without showing a window to the
 					// user.
 					wordApp.Visible = false;
-					object nvs      = wordApp.Visible;
-					object missing  = false;
+					object visible = wordApp.Visible;
+					object confirmConversions = false;
 					// The source is opened read-only so the conversion never changes it.
 					object readOnly = true;
-					object docMissing1 = false;
-					object vTrue    = true;
+					object addToRecentFiles = false;
+					object revert = true;
 			  
 					Word._Document tempDoc = wordApp.Documents.Open2000( ref sourceFileName, 
-						ref missing,
+						ref confirmConversions,
 						ref readOnly, 
-						ref docMissing1,
+						ref addToRecentFiles,
 						ref miss, 
 						ref miss,
-						ref vTrue, 
+						ref revert, 
 						ref miss,
 						ref miss, 
 						ref miss, 
 						ref miss,
-						ref nvs);
+						ref visible);
 
-					object format = false;
+					object lockComments = false;
 					// saveFormat is passed straight to Word; the values in enWordSaveFormat select
 					// DOC or RTF.
-					tempDoc.SaveAs2000(ref destinationFileName, ref saveFormat, ref format, 
-						ref miss, ref docMissing1, ref miss, 
+					tempDoc.SaveAs2000(ref destinationFileName, ref saveFormat, ref lockComments, 
+						ref miss, ref addToRecentFiles, ref miss, 
 						ref miss, ref miss, ref miss,
 						ref miss, ref miss);
 
 					// quit the Word app
-					wordApp.Quit(ref quitFalse, ref unknown, ref docUnknown);
+					wordApp.Quit(ref saveChanges, ref unknown, ref docUnknown);
 					return enErrorCodes.READY;
 				}
 				catch
@@ -610,7 +608,7 @@ namespace Obrefen.UAT.BusinessObjects
 					{
 						// Word is quit on failure too, so a failed conversion does not leave a
 						// hidden Word process running.
-						wordApp.Quit(ref quitFalse, ref unknown, ref docUnknown);
+						wordApp.Quit(ref saveChanges, ref unknown, ref docUnknown);
 					}
 					return enErrorCodes.REPORT_SAVE_FAILED;
 				}
