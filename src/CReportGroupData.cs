@@ -142,7 +142,7 @@ namespace Obrefen.UAT.BusinessObjects
 			try
 			{
 				XmlSerializer xmlSerializer = new XmlSerializer(typeof(CReportGroupDataCollection));
-				CReportGroupDataCollection aReport = null;
+				CReportGroupDataCollection aGroupDataCollection = null;
 				if(isFile)
 				{
 					lock (typeof(CReportGroupDataCollection))
@@ -150,7 +150,7 @@ namespace Obrefen.UAT.BusinessObjects
 						tmpReader = new XmlTextReader(str);
 						// Stops the reader fetching external DTDs or entities from the file.
 						tmpReader.XmlResolver = null;
-						aReport=(CReportGroupDataCollection) xmlSerializer.Deserialize(tmpReader);
+						aGroupDataCollection=(CReportGroupDataCollection) xmlSerializer.Deserialize(tmpReader);
 						tmpReader.Close();
 					}
                     
@@ -159,11 +159,11 @@ namespace Obrefen.UAT.BusinessObjects
 				else
 				{
 					strTmpReader = new StringReader(str);
-					aReport = (CReportGroupDataCollection)xmlSerializer.Deserialize(strTmpReader);
+					aGroupDataCollection = (CReportGroupDataCollection)xmlSerializer.Deserialize(strTmpReader);
 					strTmpReader.Close();
 					strTmpReader = null;
 				}
-			return aReport;
+			return aGroupDataCollection;
 			}
 			catch(Exception deserializationException)
 			{

@@ -145,7 +145,7 @@ namespace Obrefen.UAT.BusinessObjects
 			try
 			{
 				XmlSerializer xmlSerializer = new XmlSerializer(typeof(CReportPrinterDataCollection));
-				CReportPrinterDataCollection aReport = null;
+				CReportPrinterDataCollection aPrinterDataCollection = null;
 				if(isFile)
 				{
 					lock (typeof(CReportPrinterDataCollection))
@@ -154,7 +154,7 @@ namespace Obrefen.UAT.BusinessObjects
 						// With no resolver, external DTDs and entities in the file are not
 						// fetched.
 						tmpReader.XmlResolver = null;
-						aReport=(CReportPrinterDataCollection) xmlSerializer.Deserialize(tmpReader);
+						aPrinterDataCollection=(CReportPrinterDataCollection) xmlSerializer.Deserialize(tmpReader);
 						tmpReader.Close();
 					}
                     
@@ -163,11 +163,11 @@ namespace Obrefen.UAT.BusinessObjects
 				else
 				{
 					strTmpReader = new StringReader(str);
-					aReport = (CReportPrinterDataCollection)xmlSerializer.Deserialize(strTmpReader);
+					aPrinterDataCollection = (CReportPrinterDataCollection)xmlSerializer.Deserialize(strTmpReader);
 					strTmpReader.Close();
 					strTmpReader = null;
 				}
-			return aReport;
+			return aPrinterDataCollection;
 			}
 			catch(Exception deserializationException)
 			{

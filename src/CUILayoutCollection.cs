@@ -92,12 +92,12 @@ namespace Obrefen.UAT.BusinessObjects
 		{
 			TextWriter textWriter = null;
 			StringWriter strWriter = null;
-			XmlSerializer serializedType = null;
+			XmlSerializer serializer = null;
 			try
 			{
 				// The serializer is built inside the try block so that a failure to create it is
 				// also reported as SERIALIZATION_FAILED.
-				serializedType = new XmlSerializer(typeof(CUILayoutCollection));
+				serializer = new XmlSerializer(typeof(CUILayoutCollection));
 
 				//	Write the serialized object in the file
 				if (!(fileName == null || fileName == ""))
@@ -107,7 +107,7 @@ namespace Obrefen.UAT.BusinessObjects
 					lock(this)
 					{
 						textWriter = new StreamWriter(fileName);
-						serializedType.Serialize(textWriter,this);
+						serializer.Serialize(textWriter,this);
 						textWriter.Close();
 					}
 					textWriter = null;
@@ -119,7 +119,7 @@ namespace Obrefen.UAT.BusinessObjects
 				StringBuilder strBuilder = new StringBuilder();
 				strWriter = new StringWriter(strBuilder);
 
-				serializedType.Serialize(strWriter,this);
+				serializer.Serialize(strWriter,this);
 				string strConfigXML = strWriter.ToString();
 				strWriter.Close();
 				strWriter = null;
@@ -162,11 +162,11 @@ namespace Obrefen.UAT.BusinessObjects
 				return null;
 			XmlTextReader  xmlReader = null;
 			StringReader strReader = null;
-			XmlSerializer serializedType = null;
+			XmlSerializer serializer = null;
 			try
 			{
-				serializedType = new XmlSerializer(typeof(CUILayoutCollection));
-				CUILayoutCollection CUILayoutCollections = null;
+				serializer = new XmlSerializer(typeof(CUILayoutCollection));
+				CUILayoutCollection aLayoutCollection = null;
 
 				if (isFile)
 				{
@@ -177,7 +177,7 @@ namespace Obrefen.UAT.BusinessObjects
 						xmlReader = new XmlTextReader(str);
 						// External entities and DTDs are not resolved while reading from the file.
 						xmlReader.XmlResolver = null;
-						CUILayoutCollections =(CUILayoutCollection) serializedType.Deserialize(xmlReader);
+						aLayoutCollection =(CUILayoutCollection) serializer.Deserialize(xmlReader);
 						xmlReader.Close();
 					}
 					xmlReader = null;
@@ -185,11 +185,11 @@ namespace Obrefen.UAT.BusinessObjects
 				else
 				{
 					strReader = new StringReader(str);
-					CUILayoutCollections =(CUILayoutCollection) serializedType.Deserialize(strReader);
+					aLayoutCollection =(CUILayoutCollection) serializer.Deserialize(strReader);
 					strReader.Close();
 					strReader = null;
 				}
-				return CUILayoutCollections;
+				return aLayoutCollection;
 			}
 			catch(Exception e)
 			{

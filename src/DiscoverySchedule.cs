@@ -32,12 +32,12 @@ namespace Obrefen.UAT.BusinessObjects
 				}
                 
 			}
-			catch(Exception dataDownloadScheduleException)
+			catch(Exception discoveryScheduleException)
 			{
 				// Any failure, including malformed XML or a null input, surfaces only as a
 				// deserialization error carrying the original message; the inner exception and
 				// stack are not kept.
-				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,dataDownloadScheduleException.Message);
+				throw new UATException(enErrorCodes.DESERIALIZATION_FAILED,discoveryScheduleException.Message);
 			}
       
 		}
@@ -56,11 +56,11 @@ namespace Obrefen.UAT.BusinessObjects
                     return p_writer.ToString();
                 }			
 			}
-			catch(Exception dataDownloadException)
+			catch(Exception discoveryException)
 			{
 				// Wraps every serialization failure in the same error code; the original exception
 				// type is not kept.
-				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,dataDownloadException.Message);
+				throw new UATException(enErrorCodes.SERIALIZATION_FAILED,discoveryException.Message);
 			}
 		}
       

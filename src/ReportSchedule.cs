@@ -52,9 +52,9 @@ namespace Obrefen.UAT.BusinessObjects
 					XmlSerializer p_xs = new XmlSerializer(typeof(Obrefen.UAT.BusinessObjects.ReportSchedule));
 					
 					TextReader p_rdr = new StringReader(reportSchedule);
-					ReportSchedule reportSchedule1 =(ReportSchedule) p_xs.Deserialize(p_rdr);
+					ReportSchedule aReportSchedule =(ReportSchedule) p_xs.Deserialize(p_rdr);
 					p_rdr.Close();
-					return reportSchedule1;
+					return aReportSchedule;
 				}
                 
 			}
